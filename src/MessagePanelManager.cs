@@ -1,0 +1,36 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class MessagePanelManager : MonoBehaviour {
+	
+	private Text messageText;
+	
+	private Animator animator;
+
+	void Start () {
+		messageText = GCPluginUtils.getChildGameObject (gameObject, "MessageText").GetComponent<Text> ();
+		animator = gameObject.GetComponent<Animator> ();
+
+		GCPluginUtils.ShowDialog (gameObject, false);
+	}
+	
+	public void showDialog(){
+		GCPluginUtils.ShowDialog (gameObject, true);
+	}
+	
+	public void hideDialog(){
+		GCPluginUtils.ShowDialog (gameObject, false);
+	}
+
+	public void restoreSucceededMessage(){
+
+		messageText.text = "Purchases Successfully Restored!";
+		animator.SetTrigger ("show");
+	}
+
+	public void restoreFailedMessage(){
+
+		messageText.text = "Failed to Restore Purchases!";
+		animator.SetTrigger ("show");
+	}
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class StickyBG : MonoBehaviour {
+
+	public Transform cameraTransform;
+	// Use this for initialization
+
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		// Vector3 is a struct, so this is a copy that must be written back below.
+		Vector3 xAxisPos = base.gameObject.transform.position;
+        // Only the horizontal position follows the camera; height and depth stay as placed.
+        xAxisPos.Set(cameraTransform.position.x, xAxisPos.y, xAxisPos.z);
+	
+		base.gameObject.transform.position = xAxisPos;
+	
+	}
+}
