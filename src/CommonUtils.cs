@@ -27,6 +27,15 @@ public static class CommonUtils {
 		rect.offsetMax = new Vector2(x, y); 
 	}
 
+	// Hides through the CanvasGroup, not SetActive, so that the dialog's scripts and Animator keep running.
+	public static void ShowDialog (GameObject dialog, bool show)
+	{
+		CanvasGroup group = dialog.GetComponent <CanvasGroup>();
+		group.alpha = show ? 1 : 0;
+		group.interactable = show;
+		group.blocksRaycasts = show;
+	}
+
 	public static GameObject getChildGameObject(GameObject fromGameObject, string withName) {
 		
 		int count = fromGameObject.transform.childCount;

@@ -10,18 +10,18 @@ public class DialogController : MonoBehaviour {
 	private ButtonClicked clicked;
 
 	void Start () {
-		GCPluginUtils.ShowDialog (gameObject, false);
+		CommonUtils.ShowDialog (gameObject, false);
 
-		textBox = GCPluginUtils.getChildGameObject (gameObject, "MessageText").GetComponent<Text> ();
+		textBox = CommonUtils.getChildGameObject (gameObject, "MessageText").GetComponent<Text> ();
 		textBox.text = message;
 	}
 	
 	public void showDialog(){
-		GCPluginUtils.ShowDialog (gameObject, true);
+		CommonUtils.ShowDialog (gameObject, true);
 	}
 	
 	public void hideDialog(){
-		GCPluginUtils.ShowDialog (gameObject, false);
+		CommonUtils.ShowDialog (gameObject, false);
 	}
 	
 	public void okClicked(){

@@ -8,18 +8,18 @@ public class MessagePanelManager : MonoBehaviour {
 	private Animator animator;
 
 	void Start () {
-		messageText = GCPluginUtils.getChildGameObject (gameObject, "MessageText").GetComponent<Text> ();
+		messageText = CommonUtils.getChildGameObject (gameObject, "MessageText").GetComponent<Text> ();
 		animator = gameObject.GetComponent<Animator> ();
 
-		GCPluginUtils.ShowDialog (gameObject, false);
+		CommonUtils.ShowDialog (gameObject, false);
 	}
 	
 	public void showDialog(){
-		GCPluginUtils.ShowDialog (gameObject, true);
+		CommonUtils.ShowDialog (gameObject, true);
 	}
 	
 	public void hideDialog(){
-		GCPluginUtils.ShowDialog (gameObject, false);
+		CommonUtils.ShowDialog (gameObject, false);
 	}
 
 	public void restoreSucceededMessage(){
