@@ -1,5 +1,4 @@
-// The start. It plays the Unity engine's part and no more: ExampleScene.build() makes one scene of the game's
-// scripts as the editor would, and Main runs its frames, clicks and key presses and prints what each job did.
+// The start: it plays the engine's part, builds one scene of the game's scripts, plays it and prints what each job did.
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -55,11 +54,19 @@ public class ExampleScene {
 		return scene;
 	}
 
-	// Sends Start, Update or another message to every object in the scene; Update once is one frame.
+	// Sends Start or Update (one frame) to every object in the scene.
 	public void send (string message) {
 		foreach (GameObject obj in objects) {
 			obj.SendMessage (message);
 		}
+	}
+
+	public static float alpha (GameObject panel) {
+		return panel.GetComponent<CanvasGroup> ().alpha;
+	}
+
+	public static string text (GameObject panel) {
+		return CommonUtils.getChildGameObject (panel, "MessageText").GetComponent<Text> ().text;
 	}
 
 	GameObject add (string name) {
@@ -112,27 +119,30 @@ public static class Program {
 
 		Console.WriteLine ("\n3. Dialog");
 		show ("dialog after Start", scene.dialog);
-		Console.WriteLine ("dialog text: " + text (scene.dialog));
-		scene.dialog.GetComponent<DialogController> ().showDialog ();
+		Console.WriteLine ("dialog text: " + ExampleScene.text (scene.dialog));
+		DialogController dialog = scene.dialog.GetComponent<DialogController> ();
+		dialog.showDialog ();
 		show ("dialog after showDialog", scene.dialog);
 		scene.okButton.onClick.Invoke ();
 		scene.cancelButton.onClick.Invoke ();
-		scene.dialog.GetComponent<DialogController> ().hideDialog ();
+		dialog.hideDialog ();
 		show ("dialog after hideDialog", scene.dialog);
 
 		Console.WriteLine ("\n4. Message panel");
 		show ("message panel after Start", scene.messagePanel);
-		scene.messagePanel.GetComponent<MessagePanelManager> ().restoreSucceededMessage ();
-		Console.WriteLine ("message: " + text (scene.messagePanel));
-		scene.messagePanel.GetComponent<MessagePanelManager> ().restoreFailedMessage ();
-		Console.WriteLine ("message: " + text (scene.messagePanel));
+		MessagePanelManager messages = scene.messagePanel.GetComponent<MessagePanelManager> ();
+		messages.restoreSucceededMessage ();
+		Console.WriteLine ("message: " + ExampleScene.text (scene.messagePanel));
+		messages.restoreFailedMessage ();
+		Console.WriteLine ("message: " + ExampleScene.text (scene.messagePanel));
 
 		Console.WriteLine ("\n5. Spinner");
-		Console.WriteLine ("spinner active after Start: " + scene.spinner.spinnerDisplayPanel.activeSelf);
+		GameObject spinnerPanel = scene.spinner.spinnerDisplayPanel;
+		Console.WriteLine ("spinner active after Start: " + spinnerPanel.activeSelf);
 		scene.spinner.showSpinner ();
-		Console.WriteLine ("spinner active after showSpinner: " + scene.spinner.spinnerDisplayPanel.activeSelf);
+		Console.WriteLine ("after showSpinner: " + spinnerPanel.activeSelf);
 		scene.spinner.hideSpinner ();
-		Console.WriteLine ("spinner active after hideSpinner: " + scene.spinner.spinnerDisplayPanel.activeSelf);
+		Console.WriteLine ("after hideSpinner: " + spinnerPanel.activeSelf);
 
 		Console.WriteLine ("\n6. Props");
 		scene.shownProp.SendMessage ("OnBecameVisible");
@@ -166,10 +176,6 @@ public static class Program {
 	}
 
 	static void show (string what, GameObject panel) {
-		Console.WriteLine (what + ": alpha " + panel.GetComponent<CanvasGroup> ().alpha);
-	}
-
-	static string text (GameObject panel) {
-		return CommonUtils.getChildGameObject (panel, "MessageText").GetComponent<Text> ().text;
+		Console.WriteLine (what + ": alpha " + ExampleScene.alpha (panel));
 	}
 }

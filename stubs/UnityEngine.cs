@@ -64,12 +64,6 @@ namespace UnityEngine {
 
 	public class Component : Object {
 		public GameObject gameObject { get; internal set; }
-
-		public Transform transform { get { return gameObject.transform; } }
-
-		public T GetComponent<T> () {
-			return gameObject.GetComponent<T> ();
-		}
 	}
 
 	public class Behaviour : Component {
