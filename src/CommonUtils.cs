@@ -11,6 +11,8 @@ public static class CommonUtils {
 		float screenWidthInches = Screen.width;
 		float screenHeightInches = Screen.height;
 		float screenDPI = Screen.dpi;
+		if (screenDPI == 0)
+			return false;
 		double size = Math.Sqrt (Math.Pow (screenWidthInches / screenDPI, 2) + Math.Pow (screenHeightInches / screenDPI, 2));
 
 		return size >= 6;

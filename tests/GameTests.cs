@@ -126,6 +126,7 @@ public class GameTests {
 	[Theory]
 	[InlineData (1080, 1920, 440, false)]
 	[InlineData (1536, 2048, 264, true)]
+	[InlineData (1080, 1920, 0, false)]
 	public void tabletIsSixInchesOrMore (int width, int height, float dpi, bool expected) {
 		Screen.width = width;
 		Screen.height = height;
