@@ -8,12 +8,12 @@ public static class CommonUtils {
 	
 	public static bool isTablet(){
 
-		float screenWidthInches = Screen.width;
-		float screenHeightInches = Screen.height;
+		float screenWidth = Screen.width;
+		float screenHeight = Screen.height;
 		float screenDPI = Screen.dpi;
 		if (screenDPI == 0)
 			return false;
-		double size = Math.Sqrt (Math.Pow (screenWidthInches / screenDPI, 2) + Math.Pow (screenHeightInches / screenDPI, 2));
+		double size = Math.Sqrt (Math.Pow (screenWidth / screenDPI, 2) + Math.Pow (screenHeight / screenDPI, 2));
 
 		return size >= 6;
 	}
