@@ -13,11 +13,11 @@ public class StickyBG : MonoBehaviour {
 	void Update () {
 
 		// Vector3 is a struct, so this is a copy that must be written back below.
-		Vector3 xAxisPos = base.gameObject.transform.position;
+		Vector3 position = gameObject.transform.position;
         // Only the horizontal position follows the camera; height and depth stay as placed.
-        xAxisPos.Set(cameraTransform.position.x, xAxisPos.y, xAxisPos.z);
+        position.Set(cameraTransform.position.x, position.y, position.z);
 	
-		base.gameObject.transform.position = xAxisPos;
+		gameObject.transform.position = position;
 	
 	}
 }
